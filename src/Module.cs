@@ -16,9 +16,14 @@ internal class Module
 
     public static unsafe int WinMain(HINSTANCE__ * hInstance, HINSTANCE__ * hPrevInstance, sbyte * lpCmdLine, int nCmdShow)
     {
-        // Windows Forms requires a single-threaded apartment; set before the form is created.
-        Thread.CurrentThread.ApartmentState = ApartmentState.STA;
+        // Windows Forms requires a single-threaded apartment; Main's [STAThread] sets it before the form is created.
         Application.Run(new nfcnv.Form1());
         return 0;
+    }
+
+    [STAThread]
+    public static unsafe int Main()
+    {
+        return WinMain(null, null, null, 1);
     }
 }

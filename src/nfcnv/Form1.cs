@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Text;
 using System.Windows.Forms;
 using System.Threading;
 
@@ -60,6 +62,35 @@ namespace nfcnv
         {
             // Always accepts the drag as a copy, whatever data is offered.
             e.Effect = DragDropEffects.Copy;
+        }
+
+        private void ConvertBtn_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                byte[] data = File.ReadAllBytes(inFile.Text);
+                char[] text = new char[data.Length / 2];
+                for (int i = 0; i < text.Length; i++)
+                    text[i] = (char)Module.convWLE((UInt16)(data[2 * i] | data[2 * i + 1] << 8));
+                string nfc = new string(text).Normalize(NormalizationForm.FormC);
+                File.WriteAllBytes(inFile.Text + ".nfc", Encoding.Unicode.GetBytes(nfc));
+                outBox.Text = inFile.Text + ".nfc";
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "nfcnv");
+            }
+        }
+
+        private void ProcessArg()
+        {
+            string[] args = Environment.GetCommandLineArgs();
+            if (args.Length < 2)
+                return;
+            inFile.Text = args[1];
+            ConvertBtn_Click(this, EventArgs.Empty);
+            myTimer.Tick += TimerEventProcessor;
+            myTimer.Start();
         }
 
     }
