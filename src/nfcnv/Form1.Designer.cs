@@ -18,8 +18,10 @@ namespace nfcnv
             inFile.SetBounds(72, 8, 264, 20);
             inFile.AllowDrop = true;
             inFile.DragEnter += inFile_DragEnter;
+            inFile.DragDrop += inFile_DragDrop;
             SFileBtn.SetBounds(344, 7, 32, 22);
             SFileBtn.Text = "...";
+            SFileBtn.Click += SFileBtn_Click;
             outBox.SetBounds(8, 40, 368, 20);
             outBox.ReadOnly = true;
             ConvertBtn.SetBounds(140, 72, 75, 23);
@@ -27,6 +29,7 @@ namespace nfcnv
             ConvertBtn.Click += ConvertBtn_Click;
             helpButton.SetBounds(220, 72, 75, 23);
             helpButton.Text = "Help";
+            helpButton.Click += helpButton_Click;
             ExitBtn.SetBounds(300, 72, 75, 23);
             ExitBtn.Text = "Exit";
             ExitBtn.Click += SExitBtn_Click;

@@ -64,6 +64,26 @@ namespace nfcnv
             e.Effect = DragDropEffects.Copy;
         }
 
+        private void inFile_DragDrop(object sender, DragEventArgs e)
+        {
+            string[] files = e.Data.GetData(DataFormats.FileDrop) as string[];
+            if (files != null && files.Length > 0)
+                inFile.Text = files[0];
+        }
+
+        private void SFileBtn_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog dialog = new OpenFileDialog();
+            if (dialog.ShowDialog() == DialogResult.OK)
+                inFile.Text = dialog.FileName;
+        }
+
+        private void helpButton_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show("Converts UTF-16LE text to NFC.\nChoose the file: type it, use \"...\" or drop it, then click Convert.\n" +
+                "The output, <file>.nfc, is shown in the box.\nStarted with a file name, nfcnv converts that file and exits.", "nfcnv");
+        }
+
         private void ConvertBtn_Click(object sender, EventArgs e)
         {
             try
