@@ -93,8 +93,9 @@ namespace nfcnv
                 for (int i = 0; i < text.Length; i++)
                     text[i] = (char)Module.convWLE((UInt16)(data[2 * i] | data[2 * i + 1] << 8));
                 string nfc = new string(text).Normalize(NormalizationForm.FormC);
-                File.WriteAllBytes(inFile.Text + ".nfc", Encoding.Unicode.GetBytes(nfc));
-                outBox.Text = inFile.Text + ".nfc";
+                string outPath = inFile.Text + ".nfc";
+                File.WriteAllBytes(outPath, Encoding.Unicode.GetBytes(nfc));
+                outBox.Text = outPath;
             }
             catch (Exception ex)
             {
