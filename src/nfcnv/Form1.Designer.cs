@@ -32,7 +32,7 @@ namespace nfcnv
             helpButton.Click += helpButton_Click;
             ExitBtn.SetBounds(300, 72, 75, 23);
             ExitBtn.Text = "Exit";
-            ExitBtn.Click += SExitBtn_Click;
+            ExitBtn.Click += ExitBtn_Click;
             ClientSize = new System.Drawing.Size(384, 104);
             Controls.AddRange(new Control[] { label1, inFile, SFileBtn, outBox, ConvertBtn, helpButton, ExitBtn });
             Text = "nfcnv";

@@ -53,7 +53,7 @@ namespace nfcnv
             base.Dispose(disposing);
         }
 
-        private void SExitBtn_Click(object sender, EventArgs e)
+        private void ExitBtn_Click(object sender, EventArgs e)
         {
             Application.Exit();
         }
