@@ -30,9 +30,6 @@ namespace nfcnv
             System.Windows.Forms.Application.Exit();
         }
 
-        unsafe sbyte* ErrBoxCaption;
-        unsafe sbyte* ofn;
-
         public Form1()
         {
             InitializeComponent();
